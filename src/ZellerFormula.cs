@@ -31,12 +31,12 @@ namespace 大学生伙食费计算器 {
             }
 
             // Zeller's sum for the weekday. Worked example for 2024-01-01: the date becomes year
-            // 23, month 13, century 20, so 5 - 40 + 23 + 5 + 36 + 1 - 1 = 29, and (29 + 70) % 7 =
+            // 23, month 13, century 20, so 5 - 40 + 23 + 5 + 36 + 1 - 1 = 29, and 29 % 7 =
             // 1, which is Monday.
             int week = (century / 4 - 2 * century + year + year / 4 + 13 * (month + 1) / 5 + day - 1);
-            // The sum can be negative because of -2 * century, and C# % keeps the sign of the left
-            // side. Adding 70, a multiple of 7, lifts the sum without changing the weekday.
-            int week7 = (week + 70) % 7;//0周日，1周一，2周二，3周三，4周四，5周五和6周六
+            // The sum can be negative because of -2 * century (below -70 from century 46 on), and
+            // C# % keeps the sign of the left side, so the remainder is moved into 0..6.
+            int week7 = (week % 7 + 7) % 7;//0周日，1周一，2周二，3周三，4周四，5周五和6周六
 
             return week7;
         }
