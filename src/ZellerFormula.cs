@@ -45,9 +45,10 @@ namespace 大学生伙食费计算器 {
         //列出两个日期之间（含首尾）的每一天
         public static List<string> TimeExcerpt(DateTime aStart, DateTime aEnd) {
             DateTime StartDate = aStart;
-            // End is moved one day later so the loop below includes aEnd. If aEnd is before
-            // aStart, the list is empty and every count is 0.
-            DateTime EndDate = aEnd.AddDays(1);
+            // End is moved to the start of the day after aEnd, so the loop below includes aEnd's
+            // day and no later one, whatever the times of day. If aEnd's day is before aStart's,
+            // the list is empty and every count is 0.
+            DateTime EndDate = aEnd.Date.AddDays(1);
             List<string> StrDate = new List<string>();
             while (EndDate.CompareTo(StartDate) >= 1) {
                 StrDate.Add(StartDate.ToString("yyyy-MM-dd"));

@@ -19,6 +19,10 @@ namespace 大学生伙食费计算器 {
             Assert.Equal(
                 new List<string> { "2024-02-27", "2024-02-28", "2024-02-29", "2024-03-01", "2024-03-02" },
                 ZellerFormula.TimeExcerpt(new DateTime(2024, 2, 27), new DateTime(2024, 3, 2)));
+            // The times of day don't add a day after the end.
+            Assert.Equal(
+                new List<string> { "2024-03-01", "2024-03-02" },
+                ZellerFormula.TimeExcerpt(new DateTime(2024, 3, 1, 8, 0, 0), new DateTime(2024, 3, 2, 20, 0, 0)));
             Assert.Empty(ZellerFormula.TimeExcerpt(new DateTime(2024, 3, 2), new DateTime(2024, 2, 27)));
         }
 
