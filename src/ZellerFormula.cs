@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace 大学生伙食费计算器 {
     public class ZellerFormula {
@@ -51,7 +52,7 @@ namespace 大学生伙食费计算器 {
             DateTime EndDate = aEnd.Date.AddDays(1);
             List<string> StrDate = new List<string>();
             while (EndDate.CompareTo(StartDate) >= 1) {
-                StrDate.Add(StartDate.ToString("yyyy-MM-dd"));
+                StrDate.Add(StartDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));   //公历日期，WeekResult按公历切割
                 StartDate = StartDate.AddDays(1);
             }
             return StrDate;

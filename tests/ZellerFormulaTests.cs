@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xunit;
 
 namespace 大学生伙食费计算器 {
@@ -32,6 +33,14 @@ namespace 大学生伙食费计算器 {
             Assert.Equal(
                 new List<string> { "0", "1", "2", "3" },
                 ZellerFormula.WeekResult(new DateTime(2024, 12, 29), new DateTime(2025, 1, 1)));
+            // Under a culture whose calendar is not Gregorian, 2024-01-01 is still a Monday.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try {
+                CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+                Assert.Equal(new List<string> { "1" }, ZellerFormula.WeekResult(new DateTime(2024, 1, 1), new DateTime(2024, 1, 1)));
+            } finally {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
