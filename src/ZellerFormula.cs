@@ -60,9 +60,8 @@ namespace 大学生伙食费计算器 {
         }
 
         public static List<string> WeekResult(DateTime aStart, DateTime aEnd) {
-            List<string> TimeExcerptList = new List<string>();
+            List<string> TimeExcerptList = TimeExcerpt(aStart, aEnd);
             List<string> listWeekResult = new List<string>();
-            TimeExcerptList = TimeExcerpt(aStart, aEnd);
             for (int i = 0; i < TimeExcerptList.Count; i++) {
                 string[] arrayDate = SplitString(TimeExcerptList[i].ToString());
                 // The "yyyy-MM-dd" format guarantees four year digits. The first two are the
@@ -79,8 +78,7 @@ namespace 大学生伙食费计算器 {
         }
 
         public static string[,] CountResult(DateTime aStart, DateTime aEnd) {
-            List<string> listWeekResult = new List<string>();
-            listWeekResult = WeekResult(aStart, aEnd);
+            List<string> listWeekResult = WeekResult(aStart, aEnd);
             int[] arrayWeekResult = new int[listWeekResult.Count];
             for (int i = 0; i < listWeekResult.Count; i++) {
                 arrayWeekResult[i] = int.Parse(listWeekResult[i].ToString());
